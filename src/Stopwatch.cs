@@ -27,8 +27,8 @@ public class Stopwatch : MonoBehaviour
             return;
         // Counting down has no lower bound here, so the time can go below zero.
         currentTime = countDown
-            ? (currentTime -= Time.deltaTime)
-            : (currentTime += Time.deltaTime);
+            ? currentTime - Time.deltaTime
+            : currentTime + Time.deltaTime;
         // With hasFormat, e.g. 12.345 under TenthDecimal shows "12.3 s"; otherwise the default
         // float text.
         timerText.text = hasFormat
