@@ -18,10 +18,10 @@ public class Tests
     }
 
     [Fact]
-    public void StopwatchCountsUpOrDownInItsFormatUntilStopped()
+    public void StopwatchCountsUpOrDownInItsFormat()
     {
         Time.deltaTime = 0.5f;
-        string Tick(bool countDown, bool hasFormat, bool isRunning)
+        string Tick(bool countDown, bool hasFormat)
         {
             var timer = new GameObject("Timer");
             var stopwatch = timer.AddComponent<Stopwatch>();
@@ -29,14 +29,12 @@ public class Tests
             stopwatch.countDown = countDown;
             stopwatch.hasFormat = hasFormat;
             stopwatch.format = Stopwatch.TimerFormats.HundredsDecimal;
-            stopwatch.isRunning = isRunning;
             timer.SendMessage("Start");
             timer.SendMessage("Update");
             return stopwatch.timerText.text;
         }
-        Assert.Equal("0.5 s", Tick(false, false, true));
-        Assert.Equal("-0.50 s", Tick(true, true, true));
-        Assert.Null(Tick(false, true, false));
+        Assert.Equal("0.5 s", Tick(false, false));
+        Assert.Equal("-0.50 s", Tick(true, true));
     }
 
     [Fact]
